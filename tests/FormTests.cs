@@ -228,6 +228,18 @@ namespace Lunar_Caledar_hair_clippers.Tests
         }
 
         [Test]
+        public void SavedLanguage_ShowsTheFormInThatLanguage()
+        {
+            form.Close();
+            new Cultur().saveCurrentCult("ru");
+            form = Open();
+            Assert.AreEqual("Лунный календарь стрижек", form.Text);
+            Assert.AreEqual("Пн", Month.Columns[0].HeaderText);
+            Get<MonthCalendar>(form, "monthCalendar1").SetDate(new DateTime(2025, 3, 10));
+            Assert.AreEqual("Сатанинский день: стрижка приносит несчастье.", Advice);
+        }
+
+        [Test]
         public void GetDayStru_RatesAndColoursByLunarDayWeekdayAndBirthday()
         {
             // Birthday on a Wednesday: Wednesday and Friday add 1, Thursday clashes. Unregistered,
