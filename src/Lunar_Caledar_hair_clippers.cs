@@ -864,6 +864,13 @@ string s_cul = "";
 
                 process.StartInfo.FileName = i_file;
                 process.StartInfo.Verb = "Open";
+                // Mono on Linux hands no document to the desktop's viewer itself: xdg-open is started
+                // with the file's path, written with '/'.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    process.StartInfo.FileName = "xdg-open";
+                    process.StartInfo.Arguments = "\"" + i_file.Replace('\\', '/') + "\"";
+                }
 
              process.StartInfo.CreateNoWindow = false;
               process.Start();

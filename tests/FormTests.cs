@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -237,6 +238,30 @@ namespace Lunar_Caledar_hair_clippers.Tests
             Assert.AreEqual("Пн", Month.Columns[0].HeaderText);
             Get<MonthCalendar>(form, "monthCalendar1").SetDate(new DateTime(2025, 3, 10));
             Assert.AreEqual("Сатанинский день: стрижка приносит несчастье.", Advice);
+        }
+
+        [Test]
+        public void Help_HandsTheFileOfTheLanguageToTheViewer()
+        {
+            form.Close();
+            new Cultur().saveCurrentCult("ru");
+            form = Open();
+            // A missing file would open a MessageBox: fail here instead.
+            Assert.IsTrue(File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Help/Lunar_ru.mht")));
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string viewer = Path.Combine(dir, "xdg-open");
+            string opened = Path.Combine(dir, "opened");
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            Process.Start(new ProcessStartInfo("chmod", "+x " + viewer) { UseShellExecute = false }).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + Environment.GetEnvironmentVariable("PATH"));
+
+            Call(form, "button1_Click_1", null, EventArgs.Empty);
+            for (int i = 0; i < 100 && !File.Exists(opened); i++)
+                System.Threading.Thread.Sleep(100);
+            string handed = File.ReadAllText(opened).Trim();
+            StringAssert.EndsWith("/Help/Lunar_ru.mht", handed);
+            Assert.IsTrue(File.Exists(handed));
         }
 
         [Test]
