@@ -38,6 +38,12 @@ namespace Lunar_Caledar_hair_clippers.Tests
             return f;
         }
 
+        void Reopen()
+        {
+            form.Close();
+            form = Open();
+        }
+
         [SetUp]
         public void Start()
         {
@@ -200,8 +206,7 @@ namespace Lunar_Caledar_hair_clippers.Tests
         public void People_AreSavedOnCloseAndLoadedAtStart()
         {
             AddPerson("Ann", "14.2.1990");
-            form.Close();
-            form = Open();
+            Reopen();
             Assert.AreEqual(1, People.RowCount);
             Assert.AreEqual("14.2.1990", People.Rows[0].Cells[1].Value);
         }
@@ -223,17 +228,15 @@ namespace Lunar_Caledar_hair_clippers.Tests
                 Assert.AreNotEqual(0, kept.key);
                 kept.Dispose();
             }
-            form.Close();
-            form = Open();
+            Reopen();
             Assert.IsTrue(Get<Button>(form, "but_regi").Visible);
         }
 
         [Test]
         public void SavedLanguage_ShowsTheFormInThatLanguage()
         {
-            form.Close();
             new Cultur().saveCurrentCult("ru");
-            form = Open();
+            Reopen();
             Assert.AreEqual("Лунный календарь стрижек", form.Text);
             Assert.AreEqual("Пн", Month.Columns[0].HeaderText);
             Get<MonthCalendar>(form, "monthCalendar1").SetDate(new DateTime(2025, 3, 10));
@@ -243,9 +246,8 @@ namespace Lunar_Caledar_hair_clippers.Tests
         [Test]
         public void Help_HandsTheFileOfTheLanguageToTheViewer()
         {
-            form.Close();
             new Cultur().saveCurrentCult("ru");
-            form = Open();
+            Reopen();
             // A missing file would open a MessageBox: fail here instead.
             Assert.IsTrue(File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Help/Lunar_ru.mht")));
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
