@@ -634,6 +634,8 @@ namespace Lunar_Caledar_hair_clippers
             cur_y = Convert.ToInt32(ss);
             //This line will get the Max days in a month
             int days = DateTime.DaysInMonth(cur_y, cur_m);
+            if (cur_d > days)
+                cur_d = days;
             c_day.Items.Clear();
             for (int j = 1; j <= days; j++)
                 c_day.Items.Add(j.ToString());
@@ -646,6 +648,8 @@ namespace Lunar_Caledar_hair_clippers
             if (cur_m > 12)
                 cur_m = 12;
             int days = DateTime.DaysInMonth(cur_y, cur_m);
+            if (cur_d > days)
+                cur_d = days;
             c_day.Items.Clear();
             for (int j = 1; j <= days; j++)
                 c_day.Items.Add(j.ToString());
@@ -678,8 +682,8 @@ namespace Lunar_Caledar_hair_clippers
             }
             else
             {
-                 d = Convert.ToInt32(ss[0]);
-                 m = Convert.ToInt32(ss[1]);
+                 m = Convert.ToInt32(ss[0]);
+                 d = Convert.ToInt32(ss[1]);
             }
             DateTime d2 = new DateTime(y, d, m);
             new_user nu = new new_user();

@@ -12,8 +12,8 @@ using NUnit.Framework;
 namespace Lunar_Caledar_hair_clippers.Tests
 {
     /// <summary>
-    /// Drives the main form as Program creates it, through its own handlers. No test opens a modal
-    /// dialog: the dialogs' handlers are called directly.
+    /// Drives the main form as Program creates it, through its own handlers. The dialogs' handlers
+    /// are called directly; the one modal dialog, Modify's, is answered by a timer.
     /// </summary>
     [TestFixture]
     public class FormTests
@@ -134,6 +134,18 @@ namespace Lunar_Caledar_hair_clippers.Tests
             Call(form, "but_add_Click", null, EventArgs.Empty);
             Assert.AreEqual("Ann", People.Rows[0].Cells[0].Value);
             Assert.AreEqual("14.2.1990", People.Rows[0].Cells[1].Value);
+
+            // A day kept from a longer month falls to the last day of the shorter one.
+            Get<ComboBox>(form, "c_month").SelectedIndex = 0;
+            day.SelectedItem = "31";
+            Get<ComboBox>(form, "c_month").SelectedIndex = 1;
+            Call(form, "but_add_Click", null, EventArgs.Empty);
+            Assert.AreEqual("28.2.1990", People.Rows[1].Cells[1].Value);
+            year.SelectedItem = "1992";
+            day.SelectedItem = "29";
+            year.SelectedItem = "1990";
+            Call(form, "but_add_Click", null, EventArgs.Empty);
+            Assert.AreEqual("28.2.1990", People.Rows[2].Cells[1].Value);
         }
 
         [Test]
@@ -189,17 +201,24 @@ namespace Lunar_Caledar_hair_clippers.Tests
         }
 
         [Test]
-        public void Modify_FillsTheDialogFromTheRow()
+        public void Modify_FillsTheDialogFromTheRowAndKeepsItsAnswer()
         {
-            new_user nu = new new_user();
-            nu.ini2("Bob", "7.11.1979");
-            Assert.AreEqual("Bob", Get<TextBox>(nu, "c_name").Text);
-            Assert.AreEqual(new DateTime(1979, 11, 7), Get<DateTimePicker>(nu, "c_date").Value.Date);
-            Get<TextBox>(nu, "c_name").Text = "Robert";
-            Call(nu, "but_ok_Click", null, EventArgs.Empty);
-            Assert.AreEqual("Robert", nu.user1);
-            Assert.AreEqual("7.11.1979", nu.dat1);
-            nu.Dispose();
+            AddPerson("Bob", "25/11/1979");
+            ClickPerson(0, MouseButtons.Right);
+            Get<ContextMenuStrip>(form, "contextMenuStrip1").Close();
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                answer.Stop();
+                new_user nu = (new_user)Application.OpenForms[Application.OpenForms.Count - 1];
+                Assert.AreEqual(new DateTime(1979, 11, 25), Get<DateTimePicker>(nu, "c_date").Value.Date);
+                Get<TextBox>(nu, "c_name").Text = "Robert";
+                Call(nu, "but_ok_Click", null, EventArgs.Empty);
+            };
+            answer.Start();
+            Call(form, "tool_Modify_Click", null, EventArgs.Empty);
+            Assert.AreEqual("Robert", People.Rows[0].Cells[0].Value);
+            Assert.AreEqual("25.11.1979", People.Rows[0].Cells[1].Value);
         }
 
         [Test]
