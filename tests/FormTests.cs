@@ -206,17 +206,19 @@ namespace Lunar_Caledar_hair_clippers.Tests
             AddPerson("Bob", "25/11/1979");
             ClickPerson(0, MouseButtons.Right);
             Get<ContextMenuStrip>(form, "contextMenuStrip1").Close();
+            DateTime shown = DateTime.MinValue;
             Timer answer = new Timer { Interval = 100 };
             answer.Tick += delegate
             {
                 answer.Stop();
                 new_user nu = (new_user)Application.OpenForms[Application.OpenForms.Count - 1];
-                Assert.AreEqual(new DateTime(1979, 11, 25), Get<DateTimePicker>(nu, "c_date").Value.Date);
+                shown = Get<DateTimePicker>(nu, "c_date").Value.Date;
                 Get<TextBox>(nu, "c_name").Text = "Robert";
                 Call(nu, "but_ok_Click", null, EventArgs.Empty);
             };
             answer.Start();
             Call(form, "tool_Modify_Click", null, EventArgs.Empty);
+            Assert.AreEqual(new DateTime(1979, 11, 25), shown);
             Assert.AreEqual("Robert", People.Rows[0].Cells[0].Value);
             Assert.AreEqual("25.11.1979", People.Rows[0].Cells[1].Value);
         }
