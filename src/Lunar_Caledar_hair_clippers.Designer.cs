@@ -54,9 +54,9 @@ namespace Lunar_Caledar_hair_clippers
             this.label8 = new System.Windows.Forms.Label();
             this.dataGridView2 = new System.Windows.Forms.DataGridView();
             this.Mon = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Tue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Wed = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Thu = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Wen = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.The = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Fri = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Sat = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Sun = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -215,9 +215,9 @@ namespace Lunar_Caledar_hair_clippers
             this.dataGridView2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView2.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Mon,
+            this.Tue,
+            this.Wed,
             this.Thu,
-            this.Wen,
-            this.The,
             this.Fri,
             this.Sat,
             this.Sun});
@@ -232,23 +232,23 @@ namespace Lunar_Caledar_hair_clippers
             this.Mon.Name = "Mon";
             this.Mon.ReadOnly = true;
             // 
+            // Tue
+            // 
+            resources.ApplyResources(this.Tue, "Tue");
+            this.Tue.Name = "Tue";
+            this.Tue.ReadOnly = true;
+            // 
+            // Wed
+            // 
+            resources.ApplyResources(this.Wed, "Wed");
+            this.Wed.Name = "Wed";
+            this.Wed.ReadOnly = true;
+            // 
             // Thu
             // 
             resources.ApplyResources(this.Thu, "Thu");
             this.Thu.Name = "Thu";
             this.Thu.ReadOnly = true;
-            // 
-            // Wen
-            // 
-            resources.ApplyResources(this.Wen, "Wen");
-            this.Wen.Name = "Wen";
-            this.Wen.ReadOnly = true;
-            // 
-            // The
-            // 
-            resources.ApplyResources(this.The, "The");
-            this.The.Name = "The";
-            this.The.ReadOnly = true;
             // 
             // Fri
             // 
@@ -428,9 +428,9 @@ namespace Lunar_Caledar_hair_clippers
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.DataGridView dataGridView2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Mon;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Tue;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Wed;
         private System.Windows.Forms.DataGridViewTextBoxColumn Thu;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Wen;
-        private System.Windows.Forms.DataGridViewTextBoxColumn The;
         private System.Windows.Forms.DataGridViewTextBoxColumn Fri;
         private System.Windows.Forms.DataGridViewTextBoxColumn Sat;
         private System.Windows.Forms.DataGridViewTextBoxColumn Sun;
