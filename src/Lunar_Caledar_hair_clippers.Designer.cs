@@ -72,7 +72,7 @@ namespace Lunar_Caledar_hair_clippers
             this.but_lang_es = new System.Windows.Forms.Button();
             this.but_lang_ru = new System.Windows.Forms.Button();
             this.but_lang_en = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.but_help = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.contextMenuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).BeginInit();
@@ -290,7 +290,7 @@ namespace Lunar_Caledar_hair_clippers
             resources.ApplyResources(this.but_regi, "but_regi");
             this.but_regi.Name = "but_regi";
             this.but_regi.UseVisualStyleBackColor = false;
-            this.but_regi.Click += new System.EventHandler(this.button1_Click);
+            this.but_regi.Click += new System.EventHandler(this.but_regi_Click);
             // 
             // but_lang_ja
             // 
@@ -362,19 +362,19 @@ namespace Lunar_Caledar_hair_clippers
             this.but_lang_en.UseVisualStyleBackColor = true;
             this.but_lang_en.Click += new System.EventHandler(this.but_lang_en_Click);
             // 
-            // button1
+            // but_help
             // 
-            this.button1.Image = global::Lunar_Caledar_hair_clippers.Properties.Resources.help;
-            resources.ApplyResources(this.button1, "button1");
-            this.button1.Name = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.but_help.Image = global::Lunar_Caledar_hair_clippers.Properties.Resources.help;
+            resources.ApplyResources(this.but_help, "but_help");
+            this.but_help.Name = "but_help";
+            this.but_help.UseVisualStyleBackColor = true;
+            this.but_help.Click += new System.EventHandler(this.but_help_Click);
             // 
             // Lunar_Caledar_hair_clippers
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.but_help);
             this.Controls.Add(this.but_lang_zh);
             this.Controls.Add(this.but_lang_ja);
             this.Controls.Add(this.but_regi);
@@ -448,6 +448,6 @@ namespace Lunar_Caledar_hair_clippers
         private System.Windows.Forms.Button but_lang_es;
         private System.Windows.Forms.Button but_lang_ru;
         private System.Windows.Forms.Button but_lang_en;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button but_help;
     }
 }

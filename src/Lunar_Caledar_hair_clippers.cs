@@ -754,7 +754,7 @@ namespace Lunar_Caledar_hair_clippers
             }
         }
         long reg_key = 0;
-        private void button1_Click(object sender, EventArgs e)
+        private void but_regi_Click(object sender, EventArgs e)
         {
             registr1 reg = new registr1();
             if(reg.ShowDialog() == DialogResult.OK)
@@ -827,7 +827,7 @@ namespace Lunar_Caledar_hair_clippers
             Change_Language("ja");
         }
 string s_cul = "";
-        private void button1_Click_1(object sender, EventArgs e)
+        private void but_help_Click(object sender, EventArgs e)
         {
             Process process = new System.Diagnostics.Process();
             try

@@ -279,7 +279,7 @@ namespace Lunar_Caledar_hair_clippers.Tests
             Process.Start(new ProcessStartInfo("chmod", "+x " + viewer) { UseShellExecute = false }).WaitForExit();
             Environment.SetEnvironmentVariable("PATH", dir + ":" + Environment.GetEnvironmentVariable("PATH"));
 
-            Call(form, "button1_Click_1", null, EventArgs.Empty);
+            Call(form, "but_help_Click", null, EventArgs.Empty);
             for (int i = 0; i < 100 && !File.Exists(opened); i++)
                 System.Threading.Thread.Sleep(100);
             string handed = File.ReadAllText(opened).Trim();
