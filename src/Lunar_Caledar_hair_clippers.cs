@@ -91,7 +91,7 @@ namespace Lunar_Caledar_hair_clippers
             age = age + 1;
             return age;
         }
-        void init0()
+        void init_texts()
         {
             this.Text = LocRM.GetString("mfor0");
             groupBox1.Text = LocRM.GetString("mfor9");
@@ -488,7 +488,7 @@ namespace Lunar_Caledar_hair_clippers
            
             LocRM.GetResourceSet(culture, false, true);
             InitializeComponent();
-            init0();
+            init_texts();
             // The registration state is read before the month is computed, because GetDayStru
             // shifts lunar days by reg_key.
             registr1 reg = new registr1();
@@ -496,11 +496,11 @@ namespace Lunar_Caledar_hair_clippers
             reg_key = reg.key;
             if (reg_key == 0)
                 but_regi.Visible = false;
-            init_0();
+            init_date_lists();
             sett_load();
             curr_day = monthCalendar1.SelectionRange.Start;
         }
-        void init_0()
+        void init_date_lists()
         {
             DateTime dt = DateTime.Now;
             int y = dt.Year;
