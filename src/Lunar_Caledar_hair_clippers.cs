@@ -44,9 +44,9 @@ namespace Lunar_Caledar_hair_clippers
         System.Globalization.Calendar myCal = new System.Globalization.HijriCalendar();
 
         int moon_day;
-        ArrayList ar = new ArrayList();
+        ArrayList month_days = new ArrayList();
 
-        string[] mo;
+        string[] month_names;
         System.Resources.ResourceManager LocRM = new System.Resources.ResourceManager("Lunar_Caledar_hair_clippers.TextFile1", typeof(Lunar_Caledar_hair_clippers).Assembly);
 
         /// <summary>
@@ -361,12 +361,13 @@ namespace Lunar_Caledar_hair_clippers
             return koe;
         }
         /// <summary>
-        /// Fills the month grid from ar. This requires that ar was built by Get_day_day_arr for the
-        /// same month, because entry i is read as day i + 1. Nothing is drawn while ar is empty.
+        /// Fills the month grid from month_days. This requires that month_days was built by
+        /// Get_day_day_arr for the same month, because entry i is read as day i + 1. Nothing is
+        /// drawn while month_days is empty.
         /// </summary>
         private void View_Month(DateTime dt)
         {
-            if (ar.Count == 0) return;
+            if (month_days.Count == 0) return;
 
             int mo = dt.Month;
             int dy = DateTime.DaysInMonth(dt.Year, dt.Month);
@@ -383,7 +384,7 @@ namespace Lunar_Caledar_hair_clippers
                 int ws = Get_num_Day_Week(fd);
                 int c = ((i + wd)) / 7;
                 int wd1 = ws - 1;
-                day_day dd = (day_day)ar[i];
+                day_day dd = (day_day)month_days[i];
                 dataGridView2.Rows[c].Cells[wd1].Style.BackColor = dd.col;
                 // The cell text "day(lunar day)" is parsed back in dataGridView2_SelectionChanged,
                 // so both places must keep this format.
@@ -480,8 +481,8 @@ namespace Lunar_Caledar_hair_clippers
         public Lunar_Caledar_hair_clippers()
         {
 
-            Cultur bbb = new Cultur();
-            s_cul = bbb.getCult();
+            Cultur cult = new Cultur();
+            s_cul = cult.getCult();
             CultureInfo culture = new CultureInfo(s_cul);
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture(s_cul);
             System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
@@ -508,8 +509,8 @@ namespace Lunar_Caledar_hair_clippers
             for (int i = y; i > 1900; i--)
                 c_year.Items.Add(i.ToString());
             dt = new DateTime(cur_y, cur_m, cur_d);
-            mo = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.MonthNames;
-            c_month.Items.AddRange(mo);
+            month_names = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.MonthNames;
+            c_month.Items.AddRange(month_names);
             for (int i = 1; i <= 31; i++)
                 c_day.Items.Add(i.ToString());
         }
@@ -666,28 +667,28 @@ namespace Lunar_Caledar_hair_clippers
 
         private void tool_Modify_Click(object sender, EventArgs e)
         {
-            int d = 0, m = 0;
-            string m1 = (string)dataGridView1.Rows[Selected_Row].Cells[0].Value;
-            string d1 = (string)dataGridView1.Rows[Selected_Row].Cells[1].Value;
+            int day = 0, month = 0;
+            string s_name = (string)dataGridView1.Rows[Selected_Row].Cells[0].Value;
+            string s_bith = (string)dataGridView1.Rows[Selected_Row].Cells[1].Value;
             char rs = '.';
-            if (d1.Contains('/') == true)
+            if (s_bith.Contains('/') == true)
                 rs = '/';
-            string[] ss = d1.Split(rs);
+            string[] ss = s_bith.Split(rs);
             if (ss.Length != 3) return;
             int y = Convert.ToInt32(ss[2]);
             if (rs == '.')
             {
-                 m = Convert.ToInt32(ss[0]);
-                 d = Convert.ToInt32(ss[1]);
+                 day = Convert.ToInt32(ss[0]);
+                 month = Convert.ToInt32(ss[1]);
             }
             else
             {
-                 m = Convert.ToInt32(ss[0]);
-                 d = Convert.ToInt32(ss[1]);
+                 day = Convert.ToInt32(ss[0]);
+                 month = Convert.ToInt32(ss[1]);
             }
-            DateTime d2 = new DateTime(y, d, m);
+            DateTime d2 = new DateTime(y, month, day);
             new_user nu = new new_user();
-            nu.ini2(m1, d1);
+            nu.ini2(s_name, s_bith);
             if (nu.ShowDialog() == DialogResult.OK)
             {
                 dataGridView1.Rows[Selected_Row].Cells[0].Value = nu.user1;
@@ -710,14 +711,14 @@ namespace Lunar_Caledar_hair_clippers
         /// </summary>
         void Get_day_day_arr()
         {
-            ar.Clear();
+            month_days.Clear();
             DateTime dt_start = new DateTime(curr_day.Year, curr_day.Month, 1);
             try
             {
                 while (dt_start.Month == curr_day.Month)
                 {
                     day_day dd = GetDayStru(dt_start, bi_day);
-                    ar.Add(dd);
+                    month_days.Add(dd);
                     dt_start = dt_start.AddDays(1);
                 }
             }
@@ -743,9 +744,9 @@ namespace Lunar_Caledar_hair_clippers
             int mon = Convert.ToInt32( sp[0]);
             // A cell is matched to its day by both the Gregorian day and the lunar day shown in
             // its text.
-            for (int i = 0; i < ar.Count; i++)
+            for (int i = 0; i < month_days.Count; i++)
             {
-                day_day dd = (day_day)ar[i];
+                day_day dd = (day_day)month_days[i];
                 if (dd.dm == dm && dd.dmon == mon)
                 {
                     richTextBox1.Text = dd.str;
@@ -774,8 +775,8 @@ namespace Lunar_Caledar_hair_clippers
         /// </summary>
         private void Change_Language(string la)
         {
-            Cultur bbb = new Cultur();
-            bbb.saveCurrentCult(la);
+            Cultur cult = new Cultur();
+            cult.saveCurrentCult(la);
             Application.Restart();
         }
         private void but_lang_en_Click(object sender, EventArgs e)
@@ -834,31 +835,31 @@ string s_cul = "";
             {
                 // Later checks overwrite earlier ones, so the last matching code in this list
                 // picks the help file. English is the fallback.
-                string aa = Path.GetDirectoryName(Application.ExecutablePath) + @"\";
-                string i_file = aa + @"\Help\Lunar_en.mht";
+                string exe_dir = Path.GetDirectoryName(Application.ExecutablePath) + @"\";
+                string i_file = exe_dir + @"\Help\Lunar_en.mht";
                 if (s_cul.Contains("ru"))
-                    i_file = aa + @"\Help\Lunar_ru.mht";
+                    i_file = exe_dir + @"\Help\Lunar_ru.mht";
                 if (s_cul.Contains("fr"))
-                    i_file = aa + @"\Help\Lunar_fr.mht";
+                    i_file = exe_dir + @"\Help\Lunar_fr.mht";
                 if (s_cul.Contains("en"))
-                    i_file = aa + @"\Help\Lunar_en.mht";
+                    i_file = exe_dir + @"\Help\Lunar_en.mht";
                 if (s_cul.Contains("it"))
-                    i_file = aa + @"\Help\Lunar_it.mht";
+                    i_file = exe_dir + @"\Help\Lunar_it.mht";
 
                 if (s_cul.Contains("ja"))
-                    i_file = aa + @"\Help\Lunar_ja.mht";
+                    i_file = exe_dir + @"\Help\Lunar_ja.mht";
 
                 if (s_cul.Contains("pt"))
-                    i_file = aa + @"\Help\Lunar_pt.mht";
+                    i_file = exe_dir + @"\Help\Lunar_pt.mht";
                 if (s_cul.Contains("ar"))
-                    i_file = aa + @"\Help\Lunar_ar.mht";
+                    i_file = exe_dir + @"\Help\Lunar_ar.mht";
                 if (s_cul.Contains("de"))
-                    i_file = aa + @"\Help\Lunar_de.mht";
+                    i_file = exe_dir + @"\Help\Lunar_de.mht";
 
                 if (s_cul.Contains("zh"))
-                    i_file = aa + @"\Help\Lunar_zh.mht";
+                    i_file = exe_dir + @"\Help\Lunar_zh.mht";
                 if (s_cul.Contains("es"))
-                    i_file = aa + @"\Help\Lunar_es.mht";
+                    i_file = exe_dir + @"\Help\Lunar_es.mht";
 
                 if (!File.Exists(i_file))
                 {

@@ -94,7 +94,7 @@ namespace Lunar_Caledar_hair_clippers.Tests
         public void PickDate_ShowsAdviceAndColoursTheMonth()
         {
             Get<MonthCalendar>(form, "monthCalendar1").SetDate(new DateTime(2025, 3, 10));
-            ArrayList ar = Get<ArrayList>(form, "ar");
+            ArrayList ar = Get<ArrayList>(form, "month_days");
             Assert.AreEqual(31, ar.Count);
             Assert.AreEqual(((day_day)ar[9]).str, Advice);
             // March 2025 starts on a Saturday, the sixth column.
@@ -112,7 +112,7 @@ namespace Lunar_Caledar_hair_clippers.Tests
             Get<MonthCalendar>(form, "monthCalendar1").SetDate(new DateTime(2025, 3, 10));
             Month.CurrentCell = Month.Rows[1].Cells[2];
             Assert.AreEqual("5(10)", Month.CurrentCell.Value);
-            Assert.AreEqual(((day_day)Get<ArrayList>(form, "ar")[4]).str, Advice);
+            Assert.AreEqual(((day_day)Get<ArrayList>(form, "month_days")[4]).str, Advice);
         }
 
         [Test]
@@ -156,7 +156,7 @@ namespace Lunar_Caledar_hair_clippers.Tests
             Assert.AreEqual("1990", Get<ComboBox>(form, "c_year").Text);
             Assert.AreEqual("14", Get<ComboBox>(form, "c_day").Text);
             Assert.AreEqual(new DateTime(1990, 2, 14), Get<DateTime>(form, "bi_day"));
-            Assert.AreEqual(3, ((day_day)Get<ArrayList>(form, "ar")[0]).db);
+            Assert.AreEqual(3, ((day_day)Get<ArrayList>(form, "month_days")[0]).db);
             Assert.AreEqual("", Advice);
 
             ClickPerson(0, MouseButtons.Right);
