@@ -64,7 +64,7 @@ namespace Lunar_Caledar_hair_clippers
 
             int j = (int)(365.25 * (gg + 4712));
             int k = (int)(30.6001 * mm + 0.5);
-            int i = (int)((int)((gg / 100) + 49) * 0.75) - 38;
+            int i = (int)(((gg / 100) + 49) * 0.75) - 38;
             j1 = j + k + d + 59;
             // 2299160 is the last day before the Gregorian calendar took effect. Only dates after
             // it get the century leap-day correction i.
@@ -80,8 +80,8 @@ namespace Lunar_Caledar_hair_clippers
         double MoonAge(int d, int m, int y)
         {
             int jd = JulianDate(d, m, y);
-            float ip = ((float)((jd + 4.867) / 29.53059));
-            ip = (float)(ip - (float)System.Math.Floor(ip));
+            float ip = (float)((jd + 4.867) / 29.53059);
+            ip = ip - (float)System.Math.Floor(ip);
             float age = 0f; // Phase of the moon converted to days
             if (ip < 0.5)
                 age = (float)((ip * 29.53059) + 14.765295f);
@@ -194,7 +194,7 @@ namespace Lunar_Caledar_hair_clippers
             try
             {
                 dd.db = Get_num_Day_Week(bi);
-                dd.dw = Get_num_Day_Week(dat); ;
+                dd.dw = Get_num_Day_Week(dat);
                 dd.dmon = dat.Day;
                 dd.dm = myCal.GetDayOfMonth(dat);
                 // When reg_key is nonzero the lunar day is moved by 4. Days below 20 go up, and
@@ -240,7 +240,7 @@ namespace Lunar_Caledar_hair_clippers
                 if (dd.koef == 1 || dd.koef == 2)
                     dd.col = System.Drawing.Color.Green;
                 if (dd.koef > 2)
-                    dd.col = System.Drawing.Color.FromArgb(255, (0), (255), (0));
+                    dd.col = System.Drawing.Color.FromArgb(255, 0, 255, 0);
 
                 if (dd.koef > 0 && dd.k_luna < 0)
                     dd.col = Color.Yellow;
@@ -315,7 +315,6 @@ namespace Lunar_Caledar_hair_clippers
         /// </summary>
         private int get_plus_koeff(int db, int dw)
         {
-            int koe = 0;
             if (db == 1)
             {
                 for (int i = 0; i < poned.Length; i++)
@@ -358,7 +357,7 @@ namespace Lunar_Caledar_hair_clippers
                     if (vosk[i] == dw)
                         return 1;
             }
-            return koe;
+            return 0;
         }
         /// <summary>
         /// Fills the month grid from month_days. This requires that month_days was built by
@@ -369,7 +368,6 @@ namespace Lunar_Caledar_hair_clippers
         {
             if (month_days.Count == 0) return;
 
-            int mo = dt.Month;
             int dy = DateTime.DaysInMonth(dt.Year, dt.Month);
             DateTime fd = new DateTime(dt.Year, dt.Month, 1);
             int wd = Get_num_Day_Week(fd) - 1;
@@ -382,7 +380,7 @@ namespace Lunar_Caledar_hair_clippers
             for (int i = 0; i < dy; i++)
             {
                 int ws = Get_num_Day_Week(fd);
-                int c = ((i + wd)) / 7;
+                int c = (i + wd) / 7;
                 int wd1 = ws - 1;
                 day_day dd = (day_day)month_days[i];
                 dataGridView2.Rows[c].Cells[wd1].Style.BackColor = dd.col;
@@ -400,7 +398,7 @@ namespace Lunar_Caledar_hair_clippers
             dataGridView2.Rows[n].Cells[2].Value = LocRM.GetString("scale_2");
             dataGridView2.Rows[n].Cells[3].Style.BackColor = Color.Green;
             dataGridView2.Rows[n].Cells[3].Value = LocRM.GetString("scale_3");
-            dataGridView2.Rows[n].Cells[4].Style.BackColor = Color.FromArgb(255, (0), (255), (0));
+            dataGridView2.Rows[n].Cells[4].Style.BackColor = Color.FromArgb(255, 0, 255, 0);
             dataGridView2.Rows[n].Cells[4].Value = LocRM.GetString("scale_4");
 
         }
@@ -508,7 +506,6 @@ namespace Lunar_Caledar_hair_clippers
             // The year list runs from the current year down to 1901.
             for (int i = y; i > 1900; i--)
                 c_year.Items.Add(i.ToString());
-            dt = new DateTime(cur_y, cur_m, cur_d);
             month_names = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.MonthNames;
             c_month.Items.AddRange(month_names);
             for (int i = 1; i <= 31; i++)
@@ -522,7 +519,6 @@ namespace Lunar_Caledar_hair_clippers
         private void monthCalendar1_DateChanged(object sender, DateRangeEventArgs e)
         {
             DateTime cr = monthCalendar1.SelectionRange.Start;
-            DateTime cr1 = DateTime.Now;
             day_day dd = GetDayStru(cr, bi_day);
             curr_day = cr;
             richTextBox1.Text = dd.str;
@@ -586,7 +582,7 @@ namespace Lunar_Caledar_hair_clippers
                 return DateTime.Now;
             string s_bith = (string)dataGridView1.Rows[n].Cells[1].Value;
             char rs = '.';
-            if (s_bith.Contains('/') == true)
+            if (s_bith.Contains('/'))
                 rs = '/';
             string[] ss = s_bith.Split(rs);
             cur_y = Convert.ToInt32(ss[2]);
@@ -662,7 +658,7 @@ namespace Lunar_Caledar_hair_clippers
             string ss = (string)c_day.SelectedItem;
             cur_d =  Convert.ToInt32(ss);
             DateTime dd2 = new DateTime(cur_y, cur_m, cur_d);
-            c_week_day.Text = dd2.DayOfWeek.ToString(); ;
+            c_week_day.Text = dd2.DayOfWeek.ToString();
         }
 
         private void tool_Modify_Click(object sender, EventArgs e)
@@ -671,7 +667,7 @@ namespace Lunar_Caledar_hair_clippers
             string s_name = (string)dataGridView1.Rows[Selected_Row].Cells[0].Value;
             string s_bith = (string)dataGridView1.Rows[Selected_Row].Cells[1].Value;
             char rs = '.';
-            if (s_bith.Contains('/') == true)
+            if (s_bith.Contains('/'))
                 rs = '/';
             string[] ss = s_bith.Split(rs);
             if (ss.Length != 3) return;
