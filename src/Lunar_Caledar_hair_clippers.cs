@@ -684,7 +684,7 @@ namespace Lunar_Caledar_hair_clippers
             }
             DateTime d2 = new DateTime(y, month, day);
             new_user nu = new new_user();
-            nu.ini2(s_name, s_bith);
+            nu.fill_from_row(s_name, s_bith);
             if (nu.ShowDialog() == DialogResult.OK)
             {
                 dataGridView1.Rows[Selected_Row].Cells[0].Value = nu.user1;

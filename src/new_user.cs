@@ -26,7 +26,7 @@ namespace Lunar_Caledar_hair_clippers
         /// Fills the boxes from a row: the name, and the birthday as day, month and year
         /// separated by '.' or '/'.
         /// </summary>
-        public void ini2(string name, string date)
+        public void fill_from_row(string name, string date)
         {
             c_name.Text = name;
             string[] ss = date.Split('.', '/');
