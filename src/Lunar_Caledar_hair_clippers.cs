@@ -672,16 +672,8 @@ namespace Lunar_Caledar_hair_clippers
             string[] ss = s_bith.Split(rs);
             if (ss.Length != 3) return;
             int y = Convert.ToInt32(ss[2]);
-            if (rs == '.')
-            {
-                 day = Convert.ToInt32(ss[0]);
-                 month = Convert.ToInt32(ss[1]);
-            }
-            else
-            {
-                 day = Convert.ToInt32(ss[0]);
-                 month = Convert.ToInt32(ss[1]);
-            }
+            day = Convert.ToInt32(ss[0]);
+            month = Convert.ToInt32(ss[1]);
             DateTime d2 = new DateTime(y, month, day);
             new_user nu = new new_user();
             nu.fill_from_row(s_name, s_bith);
