@@ -94,12 +94,12 @@ namespace Lunar_Caledar_hair_clippers.Tests
         public void PickDate_ShowsAdviceAndColoursTheMonth()
         {
             Get<MonthCalendar>(form, "monthCalendar1").SetDate(new DateTime(2025, 3, 10));
-            ArrayList ar = Get<ArrayList>(form, "month_days");
-            Assert.AreEqual(31, ar.Count);
-            Assert.AreEqual(((day_day)ar[9]).str, Advice);
+            ArrayList month_days = Get<ArrayList>(form, "month_days");
+            Assert.AreEqual(31, month_days.Count);
+            Assert.AreEqual(((day_day)month_days[9]).str, Advice);
             // March 2025 starts on a Saturday, the sixth column.
             Assert.AreEqual("1(6)", Month.Rows[0].Cells[5].Value);
-            Assert.AreEqual(((day_day)ar[0]).col, Month.Rows[0].Cells[5].Style.BackColor);
+            Assert.AreEqual(((day_day)month_days[0]).col, Month.Rows[0].Cells[5].Style.BackColor);
             DataGridViewRow legend = Month.Rows[Month.RowCount - 1];
             Assert.AreEqual("Legend:", legend.Cells[0].Value);
             Assert.AreEqual("Very good", legend.Cells[4].Value);
